@@ -25,6 +25,13 @@ namespace PlayHaven
 	}
 	
 	/// <summary>
+	/// An in-app purchase offered by a content unit
+	/// </summary>
+	public class Purchase
+	{
+	}
+	
+	/// <summary>
 	/// Called when a purchase view is shown
 	/// </summary>
 	public delegate void PurchasePresentedTriggerHandler(int requestId, Purchase purchase);

@@ -10,6 +10,13 @@ namespace PlayHaven
 	public delegate void DidDisplayContentHandler(int requestId);
 	
 	/// <summary>
+	/// The error condition received with a response
+	/// </summary>
+	public class Error
+	{
+	}
+	
+	/// <summary>
 	/// Called when a response is received along with an error condition
 	/// </summary>
 	public delegate void ErrorHandler(int requestId, Error error);
